@@ -179,7 +179,7 @@ public partial class FrmFullAmSetting : UIEditForm
                 string s1 = this.PhoneFormat.Text.GetBetween("‫", "ꁸ");
                 if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    string[] s = FilterPhoneInitial.Text.Split(",", StringSplitOptions.None);
+                    string[] s = FilterPhoneInitial.Text.Split(new[] { "," }, StringSplitOptions.None);
                     List<string> s2 = new List<string>();
                     foreach (string s3 in s)
                     {

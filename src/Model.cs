@@ -2,7 +2,7 @@ namespace Obsalin
 {
     public class FullUser
     {
-        public FullUser data { get; set; }
+        public FullUserData data { get; set; }
     }
     public class FullUserData
     {
