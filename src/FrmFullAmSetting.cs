@@ -112,7 +112,7 @@ public partial class FrmFullAmSetting : UIEditForm
             Session.Cfg.IntervalDetailMin = Convert.ToInt32(this.IntervalDetailMin.Text);
             Session.Cfg.IntervalDetailMax = Convert.ToInt32(this.IntervalDetailMax.Text);
             Session.Cfg.FilterUrls = this.FilterUrls.Text;
-            Session.LastUpdate = DateTime.Now;
+            Session.LastUpdate = DateTime.UtcNow;
         } catch (Exception ex) { 
             App.Debug($"Exception FrmSetting btnOK_Click {i}: {ex.Message}", "Err");
         }
@@ -172,7 +172,6 @@ public partial class FrmFullAmSetting : UIEditForm
     {
         string filterPhoneInitialInfo = "";
         try {
-            this.FilterPhoneInitial.Text = this.FilterPhoneInitial.Text.Replace(",", "");
             Session.Cfg.FilterPhoneInitial = this.FilterPhoneInitial.Text;
             if (!string.IsNullOrEmpty(this.PhoneFormat.Text) && !string.IsNullOrEmpty(this.FilterPhoneInitial.Text))
             {

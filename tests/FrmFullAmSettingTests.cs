@@ -138,9 +138,9 @@ public class FrmFullAmSettingTests
         F(form, "FilterPhoneInitial").Text = "08,09";
         ((CheckBox)F(form, "IsSaveOnlyHasPhone")).Checked = true;
         Assert.Equal("+62(xx)xx-xxxxxx", session.Cfg.PhoneFormat);
-        Assert.Equal("0809", F(form, "FilterPhoneInitial").Text);
-        Assert.Equal("0809", session.Cfg.FilterPhoneInitial);
-        Assert.Equal("0809" + CT.Current.PhoneInitial, F(form, "FilterPhoneInitialInfo").Text);
+        Assert.Equal("08,09", F(form, "FilterPhoneInitial").Text);
+        Assert.Equal("08,09", session.Cfg.FilterPhoneInitial);
+        Assert.Equal("08,09" + CT.Current.PhoneInitial, F(form, "FilterPhoneInitialInfo").Text);
         Assert.True(session.Cfg.IsSaveOnlyHasPhone);
     }
 }
