@@ -75,8 +75,7 @@ public partial class FrmFullAmSetting : UIEditForm
 
     private void BtnReset_Click(object sender, EventArgs e)
     {
-        AppSettings cfgNew = new AppSettings();
-        SetCfg(cfgNew);
+        SetCfg(new AppSettings());
     }
 
     private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
