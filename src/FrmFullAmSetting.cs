@@ -174,16 +174,16 @@ public partial class FrmFullAmSetting : UIEditForm
             Session.Cfg.FilterPhoneInitial = this.FilterPhoneInitial.Text;
             if (!string.IsNullOrEmpty(this.PhoneFormat.Text) && !string.IsNullOrEmpty(this.FilterPhoneInitial.Text))
             {
-                string s1 = this.PhoneFormat.Text.GetBetween("‫", "ꁸ");
+                string prefix = this.PhoneFormat.Text.GetBetween("‫", "ꁸ");
                 if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    string[] s = FilterPhoneInitial.Text.Split(new[] { "," }, StringSplitOptions.None);
-                    List<string> s2 = new List<string>();
-                    foreach (string s3 in s)
+                    string[] initials = FilterPhoneInitial.Text.Split(new[] { "," }, StringSplitOptions.None);
+                    List<string> prefixedInitials = new List<string>();
+                    foreach (string initial in initials)
                     {
-                        s2.Add(s1 + s3 + "");
+                        prefixedInitials.Add(prefix + initial + "");
                     }
-                    filterPhoneInitialInfo = string.Join(",", s2);
+                    filterPhoneInitialInfo = string.Join(",", prefixedInitials);
                 }
             }
         } catch (Exception ex) {
